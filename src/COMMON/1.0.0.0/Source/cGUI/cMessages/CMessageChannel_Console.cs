@@ -1,0 +1,226 @@
+using System;
+using Telviro.Common.Base.CoreUtils;
+using Telviro.Interfaces.Common.Components.Messages;
+
+namespace Telviro.Common.Components.Messages
+{
+
+    /// <summary>
+    /// Implementuje kana³ komunikatów wy¶wietlaj±cy komunikaty w konsoli.
+    /// </summary>
+    public partial class CMessageChannel_Console : CMessageChannel
+    {
+        #region Implementation -----------------------------------------------------
+
+        /// <summary>
+        /// Wyswietla komunikat w kanale komunikatów 
+        /// </summary>
+        /// <param name="i_oMessage">Komunikat</param>
+        /// <returns>Reakcja u¿ytkownika</returns>
+        protected override EMessageResponse ShowError(IMessage i_oMessage)
+        {
+            return ShowMessagePrv(i_oMessage);
+        }
+
+        /// <summary>
+        /// Wyswietla komunikat w kanale komunikatów 
+        /// </summary>
+        /// <param name="i_oMessage">Komunikat</param>
+        /// <returns>Reakcja u¿ytkownika</returns>
+        protected override EMessageResponse ShowFatalError(IMessage i_oMessage)
+        {
+            return ShowMessagePrv(i_oMessage);
+        }
+
+        /// <summary>
+        /// Wyswietla komunikat w kanale komunikatów 
+        /// </summary>
+        /// <param name="i_oMessage">Komunikat</param>
+        /// <returns>Reakcja u¿ytkownika</returns>
+        protected override EMessageResponse ShowInfo(IMessage i_oMessage)
+        {
+            return ShowMessagePrv(i_oMessage);
+        }
+
+        /// <summary>
+        /// Wyswietla komunikat w kanale komunikatów 
+        /// </summary>
+        /// <param name="i_oMessage">Komunikat</param>
+        /// <returns>Reakcja u¿ytkownika</returns>
+        protected override EMessageResponse ShowWarning(IMessage i_oMessage)
+        {
+            return ShowMessagePrv(i_oMessage);
+        }
+
+        /// <summary>
+        /// Wyswietla komunikat w kanale komunikatów 
+        /// </summary>
+        /// <param name="i_oMessage">Komunikat</param>
+        /// <returns>Reakcja u¿ytkownika</returns>
+        protected override EMessageResponse ShowWarningInfo(IMessage i_oMessage)
+        {
+            return ShowMessagePrv(i_oMessage);
+        }
+
+        /// <summary>
+        /// Wyswietla komunikat w kanale komunikatów 
+        /// </summary>
+        /// <param name="i_oMessage">Komunikat</param>
+        /// <returns>Reakcja u¿ytkownika</returns>
+        protected override EMessageResponse ShowQuestion(IMessage i_oMessage)
+        {
+            return ShowMessagePrv(i_oMessage);
+        }
+
+        /// <summary>
+        /// Wyswietla komunikat w kanale komunikatów 
+        /// </summary>
+        /// <param name="i_oMessage">Komunikat</param>
+        /// <returns>Reakcja u¿ytkownika</returns>
+        protected override EMessageResponse ShowErrorQuestion(IMessage i_oMessage)
+        {
+            return ShowMessagePrv(i_oMessage);
+        }
+
+        /// <summary>
+        /// Wyswietla komunikat w kanale komunikatów 
+        /// </summary>
+        /// <param name="i_oMessage">Komunikat</param>
+        /// <returns>Reakcja u¿ytkownika</returns>
+        protected override EMessageResponse ShowWarningQuestion(IMessage i_oMessage)
+        {
+            return ShowMessagePrv(i_oMessage);
+        }
+
+        /// <summary>
+        /// Wyswietla komunikat w kanale komunikatów 
+        /// </summary>
+        /// <param name="i_oMessage">Komunikat</param>
+        /// <returns>Reakcja u¿ytkownika</returns>
+        protected override EMessageResponse ShowYesNoCancelQuestion(IMessage i_oMessage)
+        {
+            return ShowMessagePrv(i_oMessage);
+        }
+        /// <summary>
+        /// Pokazuje komunikat nieznanego rodzaju jako Fatal Error
+        /// </summary>
+        /// <param name="i_oMessage"></param>
+        /// <returns></returns>
+        protected override EMessageResponse ShowOther(IMessage i_oMessage)
+        {
+            ShowMessagePrv(i_oMessage);
+            return EMessageResponse.eExit;
+        }
+        #endregion -----------------------------------------------------------------
+
+        #region Protected Fields ---------------------------------------------------
+        /// <summary> Napis pytajacy o zakonczenie gdy potrzeba tylko OK/CANCEL</summary>
+        protected string m_sConsoleOKOnlyDialog = "Enter to continue: ";
+        /// <summary> Napis pytajacy o zakonczenie gdy potrzeba YES/NO</summary>
+        protected string m_sConsoleQuestionDialog = "(Y)es, (N)o? ";
+        /// <summary> Napis pytajacy o zakonczenie gdy potrzeba YES/NO/Cancel</summary>
+        protected string m_sConsoleYesNoCancelQuestionDialog = "(Y)es, (N)o, (C)ancel ?";
+        /// <summary> Napis pyatajacy o zakonczenie gdy potrzeba Escape/ENTER</summary>
+        protected string m_sConsoleWarningDialog = "Escape to cancel Enter to continue: ";
+        #endregion -----------------------------------------------------------------
+        #region Private Methods ----------------------------------------------------
+        /// <summary>
+        /// Wyswietla napisy w zaleznosci do tego jakiego typu ma byc okienko
+        /// </summary>
+        /// <param name="i_nStyle">Styl</param>
+        protected virtual void ShowDialogString(short i_nStyle)
+        {
+            switch (i_nStyle)
+            {
+                case (short)CMessage.EStyle.eInfo:
+                case (short)CMessage.EStyle.eError:
+                    System.Console.Write(m_sConsoleOKOnlyDialog);
+                    break;
+
+                case (short)CMessage.EStyle.eErrorQuestion:
+                case (short)CMessage.EStyle.eWarningQuestion:
+
+#pragma warning disable 618
+                case (short)CMessage.EStyle.eQuestion:
+#pragma warning restore 618
+                    System.Console.Write(m_sConsoleQuestionDialog);
+                    break;
+
+
+                case (short)CMessage.EStyle.eWarning:
+                    System.Console.Write(m_sConsoleWarningDialog);
+                    break;
+
+                case (short)CMessage.EStyle.eYesNoCancelQuestion:
+                    System.Console.Write(m_sConsoleYesNoCancelQuestionDialog);
+                    break;
+                default:
+                       CUfxAssert.Impossible("Niemożliwy warunek switch(i_nStyle) z wartością({0})", i_nStyle.ToString());
+                    break;
+            }
+
+        }
+        /// <summary>
+        /// Wyswietla komunikat w konsoli
+        /// </summary>
+        /// <param name="i_oMessage">Komunikat</param>
+        /// <returns>Reakcja u¿ytkownika</returns>
+        private EMessageResponse ShowMessagePrv(IMessage i_oMessage)
+        {
+            EMessageResponse enResult;
+
+            while (true)
+            {
+                CUfxAssert.IsNotNull(i_oMessage);
+
+                // wyswietla komunikat i w zaleznosci od stylu komunikatu czeka na odpowiednie wejscie
+                System.Console.WriteLine("");
+                System.Console.WriteLine("{0}: {1}", i_oMessage.p_sCaption, i_oMessage.p_sMessage);
+                ShowDialogString(i_oMessage.p_nStyle);
+                if (!GetResponse(out enResult))
+                    continue;
+                else
+                    break;
+            }
+            return enResult;
+        }
+
+        private void InitializeResources()
+        {
+            String sString;
+
+            // initialize message dialog's strings
+            sString = m_oResourceManager.GetResourceString("CONSOLE_OKONLY_DIALOG");
+            if (sString != null)
+            {
+                m_sConsoleOKOnlyDialog = sString;
+            }
+            sString = m_oResourceManager.GetResourceString("CONSOLE_QUESTION_DIALOG");
+            if (sString != null)
+            {
+                m_sConsoleQuestionDialog = sString;
+            }
+            sString = m_oResourceManager.GetResourceString("CONSOLE_WARNING_DIALOG");
+            if (sString != null)
+            {
+                m_sConsoleWarningDialog = sString;
+            }
+            sString = m_oResourceManager.GetResourceString("CONSOLE_YESNOCANCELQUESTION_DIALOG");
+            if (sString != null)
+            {
+                m_sConsoleYesNoCancelQuestionDialog = sString;
+            }
+        }
+        #endregion -----------------------------------------------------------------
+
+        #region Ctor/dtor ----------------------------------------------------------
+        /// <summary>
+        /// Domy¶lny konstruktor, wywo³uje InitializeResources.
+        /// </summary>
+        public CMessageChannel_Console()
+        {
+            InitializeResources();
+        }
+        #endregion -----------------------------------------------------------------
+    }
+}
