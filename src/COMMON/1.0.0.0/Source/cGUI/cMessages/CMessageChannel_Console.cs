@@ -134,6 +134,7 @@ namespace Telviro.Common.Components.Messages
             {
                 case (short)CMessage.EStyle.eInfo:
                 case (short)CMessage.EStyle.eError:
+                case (short)CMessage.EStyle.eFatalError:
                     System.Console.Write(m_sConsoleOKOnlyDialog);
                     break;
 
@@ -148,6 +149,7 @@ namespace Telviro.Common.Components.Messages
 
 
                 case (short)CMessage.EStyle.eWarning:
+                case (short)CMessage.EStyle.eWarningInfo:
                     System.Console.Write(m_sConsoleWarningDialog);
                     break;
 
@@ -183,6 +185,38 @@ namespace Telviro.Common.Components.Messages
                     break;
             }
             return enResult;
+        }
+
+        /// <summary>
+        /// Czyta jedną linię odpowiedzi z konsoli: Enter - eOK, Y - eYes, N - eNo, C lub Escape - eCancel,
+        /// koniec wejścia - eCancel.
+        /// </summary>
+        /// <param name="o_enResponse">Reakcja użytkownika</param>
+        /// <returns>Fałsz, gdy odpowiedź jest nieznana i trzeba zapytać ponownie</returns>
+        private bool GetResponse(out EMessageResponse o_enResponse)
+        {
+            string sLine = System.Console.ReadLine();
+            o_enResponse = EMessageResponse.eCancel;
+            if (null == sLine)
+                return true;
+
+            switch (sLine.ToUpperInvariant())
+            {
+                case "":
+                    o_enResponse = EMessageResponse.eOK;
+                    return true;
+                case "Y":
+                    o_enResponse = EMessageResponse.eYes;
+                    return true;
+                case "N":
+                    o_enResponse = EMessageResponse.eNo;
+                    return true;
+                case "C":
+                case "\x1b":
+                    return true;
+                default:
+                    return false;
+            }
         }
 
         private void InitializeResources()
