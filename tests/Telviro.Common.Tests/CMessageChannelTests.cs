@@ -9,6 +9,15 @@ namespace Telviro.Common.Tests
     [Collection("Console")]
     public class CMessageChannelTests
     {
+        /// <summary> Kanał konsoli czytający linie z Console.In, także gdy testy biegną w terminalu. </summary>
+        private class CLineChannel : CMessageChannel_Console
+        {
+            public CLineChannel()
+            {
+                m_bReadKeys = false;
+            }
+        }
+
         private static EMessageResponse Show(IMessage i_oMessage, string i_sInput, out string o_sOutput)
         {
             TextReader oIn = Console.In;
@@ -18,7 +27,7 @@ namespace Telviro.Common.Tests
             {
                 Console.SetIn(new StringReader(i_sInput));
                 Console.SetOut(oWriter);
-                using (CMessageChannel_Console oChannel = new CMessageChannel_Console())
+                using (CMessageChannel_Console oChannel = new CLineChannel())
                     return oChannel.ShowMessage(i_oMessage);
             }
             finally

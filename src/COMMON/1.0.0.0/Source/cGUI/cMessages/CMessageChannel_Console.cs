@@ -122,6 +122,8 @@ namespace Telviro.Common.Components.Messages
         protected string m_sConsoleYesNoCancelQuestionDialog = "(Y)es, (N)o, (C)ancel ?";
         /// <summary> Napis pyatajacy o zakonczenie gdy potrzeba Escape/ENTER</summary>
         protected string m_sConsoleWarningDialog = "Escape to cancel Enter to continue: ";
+        /// <summary> Czy czytać odpowiedź klawisz po klawiszu, by przekazać Escape (domyślnie, gdy wejściem jest terminal)</summary>
+        protected bool m_bReadKeys = !System.Console.IsInputRedirected;
         #endregion -----------------------------------------------------------------
         #region Private Methods ----------------------------------------------------
         /// <summary>
@@ -189,13 +191,39 @@ namespace Telviro.Common.Components.Messages
 
         /// <summary>
         /// Czyta jedną linię odpowiedzi z konsoli: Enter - eOK, Y - eYes, N - eNo, C lub Escape - eCancel,
-        /// koniec wejścia - eCancel.
+        /// koniec wejścia - eCancel. Przy m_bReadKeys linia jest czytana klawisz po klawiszu, bo czytanie
+        /// linii nie przekazuje klawisza Escape.
         /// </summary>
         /// <param name="o_enResponse">Reakcja użytkownika</param>
         /// <returns>Fałsz, gdy odpowiedź jest nieznana i trzeba zapytać ponownie</returns>
         private bool GetResponse(out EMessageResponse o_enResponse)
         {
-            string sLine = System.Console.ReadLine();
+            string sLine;
+            if (!m_bReadKeys)
+                sLine = System.Console.ReadLine();
+            else
+            {
+                sLine = "";
+                for (ConsoleKeyInfo oKey = System.Console.ReadKey(true); oKey.Key != ConsoleKey.Enter; oKey = System.Console.ReadKey(true))
+                {
+                    if (oKey.Key == ConsoleKey.Escape)
+                    {
+                        sLine = "\x1b";
+                        break;
+                    }
+                    if (oKey.Key == ConsoleKey.Backspace && sLine.Length > 0)
+                    {
+                        sLine = sLine.Substring(0, sLine.Length - 1);
+                        System.Console.Write("\b \b");
+                    }
+                    else if (!Char.IsControl(oKey.KeyChar))
+                    {
+                        sLine += oKey.KeyChar;
+                        System.Console.Write(oKey.KeyChar);
+                    }
+                }
+                System.Console.WriteLine();
+            }
             o_enResponse = EMessageResponse.eCancel;
             if (null == sLine)
                 return true;
