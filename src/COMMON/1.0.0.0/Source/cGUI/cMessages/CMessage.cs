@@ -177,7 +177,7 @@ namespace Telviro.Common.Components.Messages
             }
         }
         /// <summary>
-        /// Styl wiadomo¶ci (zobacz m_enStyle), okre¶la rodzaj wiadomo¶ci.
+        /// Styl wiadomo¶ci (zobacz EStyle), okre¶la rodzaj wiadomo¶ci.
         /// </summary>
         public short p_nStyle
         {

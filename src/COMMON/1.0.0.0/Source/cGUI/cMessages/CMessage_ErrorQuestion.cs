@@ -1,7 +1,7 @@
 namespace Telviro.Common.Components.Messages
 {
     /// <summary>
-    /// Komunikat wiadomo¶ci typu CMessage_QuestionError.
+    /// Komunikat wiadomo¶ci typu ErrorQuestion.
     /// </summary>
     public class CMessage_ErrorQuestion : CMessage
     {

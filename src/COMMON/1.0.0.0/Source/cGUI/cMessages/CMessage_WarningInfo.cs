@@ -1,7 +1,7 @@
 namespace Telviro.Common.Components.Messages
 {
     /// <summary>
-    /// Komunikat wiadomo¶ci typu Warning.
+    /// Komunikat wiadomo¶ci typu WarningInfo.
     /// </summary>
     public class CMessage_WarningInfo : CMessage
     {

@@ -1,7 +1,7 @@
 namespace Telviro.Common.Components.Messages
 {
     /// <summary>
-    /// Komunikat wiadomo¶ci typu CMessage_Question_Warning.
+    /// Komunikat wiadomo¶ci typu WarningQuestion.
     /// </summary>
     public class CMessage_WarningQuestion : CMessage
     {
