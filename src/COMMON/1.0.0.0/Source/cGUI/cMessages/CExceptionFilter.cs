@@ -25,7 +25,7 @@ namespace Telviro.Common.Components.Messages
         {
             if (null != i_oAppLogCore)
             {
-                System.Resources.ResourceManager oResMgr = new System.Resources.ResourceManager("Telviro.Common.Components.Messages.Messages", System.Reflection.Assembly.GetExecutingAssembly());
+                ResourceManager oResMgr = new ResourceManager("Telviro.Common.Components.Messages.Messages", System.Reflection.Assembly.GetExecutingAssembly());
 
                 m_oLog = new CApplicationLog(oResMgr, i_oAppLogCore, i_sLogGroupName, i_sLogSubGroupName);
             }
@@ -79,7 +79,7 @@ namespace Telviro.Common.Components.Messages
         /// <returns></returns>
         protected virtual CMessage TranslateException(Exception i_oException)
         {
-            return (new CMessage_FatalError(i_oException.Message));
+            return new CMessage_FatalError(i_oException.Message);
         }
         /// <summary>
         /// Okre¶la potrzebê zalogowania wyj¹tku zawartego wewn±trz wyj¹tku CFatalError

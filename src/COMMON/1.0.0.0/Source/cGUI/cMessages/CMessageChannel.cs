@@ -165,27 +165,27 @@ namespace Telviro.Common.Components.Messages
 
             switch (i_oMessage.p_nStyle)
             {
-                case (short)Telviro.Common.Components.Messages.CMessage.EStyle.eInfo:
+                case (short)CMessage.EStyle.eInfo:
                     return ShowInfo(i_oMessage);
-                case (short)Telviro.Common.Components.Messages.CMessage.EStyle.eError:
+                case (short)CMessage.EStyle.eError:
                     return ShowError(i_oMessage);
-                case (short)Telviro.Common.Components.Messages.CMessage.EStyle.eFatalError:
+                case (short)CMessage.EStyle.eFatalError:
                     return ShowFatalError(i_oMessage);
-                case (short)Telviro.Common.Components.Messages.CMessage.EStyle.eWarning:
+                case (short)CMessage.EStyle.eWarning:
                     return ShowWarning(i_oMessage);
-                case (short)Telviro.Common.Components.Messages.CMessage.EStyle.eWarningInfo:
+                case (short)CMessage.EStyle.eWarningInfo:
                     return ShowWarningInfo(i_oMessage);
 
 #pragma warning disable 618
-                case (short)Telviro.Common.Components.Messages.CMessage.EStyle.eQuestion:
+                case (short)CMessage.EStyle.eQuestion:
                     return ShowQuestion(i_oMessage);
 #pragma warning restore 618
-                case (short)Telviro.Common.Components.Messages.CMessage.EStyle.eYesNoCancelQuestion:
+                case (short)CMessage.EStyle.eYesNoCancelQuestion:
                     return ShowYesNoCancelQuestion(i_oMessage);
-                case (short)Telviro.Common.Components.Messages.CMessage.EStyle.eErrorQuestion:
+                case (short)CMessage.EStyle.eErrorQuestion:
                     return ShowErrorQuestion(i_oMessage);
 
-                case (short)Telviro.Common.Components.Messages.CMessage.EStyle.eWarningQuestion:
+                case (short)CMessage.EStyle.eWarningQuestion:
                     return ShowWarningQuestion(i_oMessage);
 
                 default:
